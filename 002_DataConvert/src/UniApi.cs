@@ -8,8 +8,8 @@ using UnityEngine;
 internal static class UniApi
 {
     /// <summary>
-    /// Keyed by assembly, type and method name only, so each name triple resolves to one method for
-    /// the process lifetime; later calls with other argument counts or generic types reuse it.
+    /// Keyed by assembly, type, method name, argument count and generic type count, so each form
+    /// resolves to one method for the process lifetime.
     /// </summary>
     static Dictionary<string, MethodInfo> _methodCache = new Dictionary<string, MethodInfo>();
     /// <summary>
@@ -18,7 +18,8 @@ internal static class UniApi
     /// </summary>
     public static object ReflectInvoke(string asmName, string typeName, string methodName, object[] args, Type[] genericTypes, object defaultVal)
     {
-        string key = asmName + "|" + typeName + "|" + methodName;
+        int argLen = args == null ? 0 : args.Length;
+        string key = asmName + "|" + typeName + "|" + methodName + "|" + argLen + "|" + (genericTypes == null ? 0 : genericTypes.Length);
         if (Debug.isDebugBuild) Debug.Log("正在使用UniApi调用接口：" + key);
         MethodInfo targetMethod = null;
         if (_methodCache.ContainsKey(key))
@@ -35,7 +36,6 @@ internal static class UniApi
                 if (type != null)
                 {
                     MethodInfo[] methods = type.GetMethods(BindingFlags.DeclaredOnly | BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.Static);
-                    int argLen = args == null ? 0 : args.Length;
                     foreach (MethodInfo method in methods)
                     {
                         // Overloads are told apart only by parameter count; the first declared

@@ -1,5 +1,4 @@
 using Talmenix.Uno.UniApi;
-using talmenix.main;
 
 
 namespace Talmenix.Uno.UniApi.DataConvert
