@@ -79,7 +79,7 @@ namespace Talmenix.Uno
         /// <summary>
         /// The engine's fixed time step.
         /// </summary>
-        public const float FixedDeltaTime = 0.02f;
+        const float FixedDeltaTime = 0.02f;
 
         class Coroutine
         {
