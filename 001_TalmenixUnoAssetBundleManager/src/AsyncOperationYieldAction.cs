@@ -31,10 +31,13 @@ namespace Talmenix.Uno.AssetBundleManager
                 {
                     action();
                 }
-                catch { }
+                catch (Exception ex)
+                {
+                    UnityEngine.Debug.LogException(ex);
+                }
             }
-            // Cleared even when the action throws or is null, so a coroutine yielding this always
-            // resumes once the worker finishes.
+            // Cleared even when the action throws (the exception is logged) or is null, so a
+            // coroutine yielding this always resumes once the worker finishes.
             _keepWaiting = false;
         }
     }

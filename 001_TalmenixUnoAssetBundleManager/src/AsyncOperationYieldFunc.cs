@@ -33,10 +33,13 @@ namespace Talmenix.Uno.AssetBundleManager
                 {
                     Result = func();
                 }
-                catch { }
+                catch (Exception ex)
+                {
+                    UnityEngine.Debug.LogException(ex);
+                }
             }
             // Set after Result is assigned, so the resumed coroutine sees the returned value; if
-            // func throws or is null, Result stays default(T).
+            // func throws (the exception is logged) or is null, Result stays default(T).
             _keepWaiting = false;
         }
     }
