@@ -94,7 +94,7 @@ internal static class UniApi
     }
     public static bool IsPlatform(int platform)
     {
-        // Only the value 2 counts as a match.
-        return platform == 2;
+        // Only Android counts as a match.
+        return platform == Talmenix.Uno.Internal.BuildPlatform.PlatformAndroid;
     }
 }
