@@ -115,7 +115,7 @@ public class ToolsTests
         Assert.Equal(new[] { 1, 2, 3 }, intervals);
         Assert.Equal(6, frames);
         Assert.InRange(fixedFrames, 14, 15);
-        UNI.Tools.TimerRemove((object)owner);
+        UNI.Tools.TimerRemove(owner);
     }
 
     [Fact]
@@ -129,7 +129,7 @@ public class ToolsTests
         UNI.Tools.TimerTimeout(1f, () => byOwner = -1, owner);
         ToolsUniApi.Update(0.02f);
         UNI.Tools.TimerRemove(timer);
-        UNI.Tools.TimerRemove((object)owner);
+        UNI.Tools.TimerRemove(owner);
         ToolsUniApi.Update(1f);
         Assert.Equal((1, 1), (byTimer, byOwner));
     }

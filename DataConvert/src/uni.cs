@@ -139,11 +139,8 @@ public static class UNI
             public static string CodeName() => (string)UniApi.ReflectInvoke("bb-uno-internal",
                 "Talmenix.Uno.UnoConfExtTalmenixEntry", "CodeName", null, null, "");
 
-            /// <summary>
-            /// The trailing value is boxed explicitly so it fits the object parameter.
-            /// </summary>
             public static bool IsCodeNameValid() => (bool)UniApi.ReflectInvoke("bb-uno-internal",
-                "Talmenix.Uno.UnoConfExtTalmenixEntry", "IsCodeNameValid", null, null, (object)true);
+                "Talmenix.Uno.UnoConfExtTalmenixEntry", "IsCodeNameValid", null, null, true);
 
             public static bool NoTalmenixAtAll() => (bool)UniApi.ReflectInvoke("bb-uno-internal",
                 "Talmenix.Uno.UnoConfExtTalmenixEntry", "NoTalmenixAtAll", null, null, null);
@@ -422,13 +419,12 @@ public static class UNI
                 null, "");
 
         /// <summary>
-        /// The enum value is boxed explicitly as the trailing object. The result is unboxed to
-        /// BabyChannel, which throws if it comes back null.
+        /// The result is unboxed to BabyChannel, which throws if it comes back null.
         /// </summary>
         public static Talmenix.Uno.Internal.BabyChannel Channel() =>
             (Talmenix.Uno.Internal.BabyChannel)UniApi.ReflectInvoke("bb-uno-internal",
                 "Talmenix.Uno.BasicEntryInternalExt", "Channel", null, null,
-                (object)Talmenix.Uno.Internal.BabyChannel.NoTalmenix);
+                Talmenix.Uno.Internal.BabyChannel.NoTalmenix);
 
         /// <summary>
         /// Each Global call into "bb-uno-internal" passes its own trailing value: "A000" here,
@@ -438,19 +434,19 @@ public static class UNI
             "Talmenix.Uno.BasicEntryInternalExt", "ChannelString", null, null, "A000");
 
         public static bool IsChannelInternational() => (bool)UniApi.ReflectInvoke("bb-uno-internal",
-            "Talmenix.Uno.BasicEntryInternalExt", "IsChannelInternational", null, null, (object)false);
+            "Talmenix.Uno.BasicEntryInternalExt", "IsChannelInternational", null, null, false);
 
         public static bool IsKindofInternational() => (bool)UniApi.ReflectInvoke("bb-uno-internal",
-            "Talmenix.Uno.BasicEntryInternalExt", "IsKindofInternational", null, null, (object)false);
+            "Talmenix.Uno.BasicEntryInternalExt", "IsKindofInternational", null, null, false);
 
         public static bool IsChineseInternational() => (bool)UniApi.ReflectInvoke("bb-uno-internal",
-            "Talmenix.Uno.BasicEntryInternalExt", "IsChineseInternational", null, null, (object)false);
+            "Talmenix.Uno.BasicEntryInternalExt", "IsChineseInternational", null, null, false);
 
         public static bool IsSimplifiedChineseOnly() => (bool)UniApi.ReflectInvoke("bb-uno-internal",
-            "Talmenix.Uno.BasicEntryInternalExt", "IsSimplifiedChineseOnly", null, null, (object)false);
+            "Talmenix.Uno.BasicEntryInternalExt", "IsSimplifiedChineseOnly", null, null, false);
 
         public static bool IsLanguageKindofChinese() => (bool)UniApi.ReflectInvoke("bb-uno-internal",
-            "Talmenix.Uno.BasicEntryInternalExt", "IsLanguageKindofChinese", null, null, (object)false);
+            "Talmenix.Uno.BasicEntryInternalExt", "IsLanguageKindofChinese", null, null, false);
 
         public static string GetLanguage() => (string)UniApi.ReflectInvoke("bb-uno-internal",
             "Talmenix.Uno.BasicEntryInternalExt", "GetLanguage", null, null, "zh");

@@ -1,6 +1,3 @@
-using Talmenix.Uno.UniApi;
-
-
 namespace Talmenix.Uno.UniApi.DataConvert
 {
     ///<summary>社交名称标识</summary>
